@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class GameOver : MonoBehaviour
+{
+    public GameObject gameOverPanel;
+    // Update is called once per frame
+    void Update()
+    {
+        if (GameObject.FindGameObjectWithTag("Player") == null) {
+            gameOverPanel.SetActive(true);
+        }
+    }
+
+    public void Reset() {
+        SceneManager.LoadScene(SceneManager.GetActiveScene().name);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Score : MonoBehaviour
+{
+    public Text scoreText;
+    private float score;
+
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (GameObject.FindGameObjectWithTag("Player") != null) {
+            score = score + 1*Time.deltaTime;
+            scoreText.text = ((int)score).ToString();
+        }
+    }
+}
