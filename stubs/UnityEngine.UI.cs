@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine.
+namespace UnityEngine.UI;
+
+public class Text { public string text; }
