@@ -11,7 +11,7 @@ public class Score : MonoBehaviour
     void Update()
     {
         if (GameObject.FindGameObjectWithTag("Player") != null) {
-            score = score + 1*Time.deltaTime;
+            score = score + Time.deltaTime;
             scoreText.text = ((int)score).ToString();
         }
     }
