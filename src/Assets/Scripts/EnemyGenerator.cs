@@ -25,7 +25,7 @@ public class EnemyGenerator : MonoBehaviour
 
     void Spawn() {
         float randomX = Random.Range(minX, maxX);
-        float count = Random.Range(1,5);
+        int count = Random.Range(1,5);
         if (count == 1) {
             Instantiate(assignment, transform.position + new Vector3(randomX,0,0), transform.rotation);
         }
