@@ -48,7 +48,6 @@ public class GameObject(string tag, Vector3 position, params Component[] compone
     public Transform transform = new() { position = position };
     public Component[] components = components;
     public bool activeSelf = true;
-    public GameObject gameObject => this;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     public void SetActive(bool value) => activeSelf = value;
     public static GameObject FindGameObjectWithTag(string tag) => Engine.objects.Find(o => o.tag == tag);

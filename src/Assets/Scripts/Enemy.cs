@@ -16,7 +16,7 @@ public class Enemy : MonoBehaviour
             Destroy(gameObject);
         }
         else if (collision.tag == "Player") {
-            Destroy(player.gameObject);
+            Destroy(player);
         }
     }
 
